@@ -147,7 +147,7 @@ public partial class RMScript : RandomMap
 	{
 		if (upgradeTech)
 		{
-			RMScript.TechLevelSet ageSet = new RMScript.TechLevelSet(age);
+			RMScript.TechLevelSet ageSet = new RMScript.TechLevelSet(age - 1);
 			UtilsCH_UpgradeTech(playerId, ageSet, 0);
 		}
 
