@@ -78,8 +78,8 @@ public partial class RMScript : RandomMap
 					// inside the one trigger created just above.
 					for (int age = 1 ; age <= 4; age++ )
 					{
-						TriggerEffect_SetTechStatus(i,UtilsCH_GetMiscTechByTypeAndAge(i,MiscTechType.TechWAL,age),2);
-						TriggerEffect_SetTechStatus(i,UtilsCH_GetMiscTechByTypeAndAge(i,MiscTechType.TechTOW,age),2);
+						TriggerEffect_SetTechStatus(i,UtilsCH_GetMiscTechByTypeAndAge(i,MiscTechType.TechWAL,age),m_TechStatusActive);
+						TriggerEffect_SetTechStatus(i,UtilsCH_GetMiscTechByTypeAndAge(i,MiscTechType.TechTOW,age),m_TechStatusActive);
 					}
 				}
 
@@ -119,27 +119,26 @@ public partial class RMScript : RandomMap
 	private void SetWallsAndTowersToAgeS(int playerId)
 	{
 		CreateTrigger("p" + playerId + "setWallsAndTowersToAgeS",true,true);
-		// Status 2 matches m_TechStatusActive. The tech IDs are the ones named in each line's
-		// comment.
-		TriggerEffect_SetTechStatus(playerId,53,2);//WallUpgradeMedium
-		TriggerEffect_SetTechStatus(playerId,54,2);//WallUpgradeStr
-		TriggerEffect_SetTechStatus(playerId,268,2);//Tower Upgrades
+		// The tech IDs are the ones named in each line's comment.
+		TriggerEffect_SetTechStatus(playerId,53,m_TechStatusActive);//WallUpgradeMedium
+		TriggerEffect_SetTechStatus(playerId,54,m_TechStatusActive);//WallUpgradeStr
+		TriggerEffect_SetTechStatus(playerId,268,m_TechStatusActive);//Tower Upgrades
 
 		// Civ 5 gets its own tower and wall tech set in place of the generic wall techs. Tech 302
 		// is applied on both paths.
 		if (UtilsCH_IsCivMatching(playerId, 5))
 		{
-			TriggerEffect_SetTechStatus(playerId,1502,2);//British Tower Upgrades Plus Wall Defense
-			TriggerEffect_SetTechStatus(playerId,1503,2);//British Tower Range Upgrades
-			TriggerEffect_SetTechStatus(playerId,1504,2);//British Tower Attack Upgrades
-			TriggerEffect_SetTechStatus(playerId,302,2);//British Tower RapidFire Upgrade
+			TriggerEffect_SetTechStatus(playerId,1502,m_TechStatusActive);//British Tower Upgrades Plus Wall Defense
+			TriggerEffect_SetTechStatus(playerId,1503,m_TechStatusActive);//British Tower Range Upgrades
+			TriggerEffect_SetTechStatus(playerId,1504,m_TechStatusActive);//British Tower Attack Upgrades
+			TriggerEffect_SetTechStatus(playerId,302,m_TechStatusActive);//British Tower RapidFire Upgrade
 		}
 		else
 		{
-			TriggerEffect_SetTechStatus(playerId,57,2);//Wall Defense
-			TriggerEffect_SetTechStatus(playerId,58,2);//Wall Attack
-			TriggerEffect_SetTechStatus(playerId,59,2);//Wall Range
-			TriggerEffect_SetTechStatus(playerId,302,2);//Tower RapidFire Upgrade
+			TriggerEffect_SetTechStatus(playerId,57,m_TechStatusActive);//Wall Defense
+			TriggerEffect_SetTechStatus(playerId,58,m_TechStatusActive);//Wall Attack
+			TriggerEffect_SetTechStatus(playerId,59,m_TechStatusActive);//Wall Range
+			TriggerEffect_SetTechStatus(playerId,302,m_TechStatusActive);//Tower RapidFire Upgrade
 		}
 	}
 
@@ -166,7 +165,7 @@ public partial class RMScript : RandomMap
 			if (UtilsCH_IsCivMatching(playerId, 2) || (age == 2 && UtilsCH_IsCivMatching(playerId, 5)))
 				break;
 
-			TriggerEffect_SetTechStatus(playerId, UtilsCH_GetAgeTechID(playerId, currentAge),2);
+			TriggerEffect_SetTechStatus(playerId, UtilsCH_GetAgeTechID(playerId, currentAge),m_TechStatusActive);
 		}
 	}
 	
