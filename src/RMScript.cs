@@ -25,8 +25,9 @@ public partial class RMScript : RandomMap
 	private readonly int _gtLevelsPerTier = 5;
 	private readonly int _gtMaxPlayerLevel = 40;
 	/// <summary>
-	/// These arrays are indexed per tier and hold 5 entries each. With 5 levels per tier, 40 levels
-	/// span 8 tiers, so they must stay aligned with _gtLevelsPerTier and the tier lookup.
+	/// These arrays are indexed per tier and hold 5 entries each. Tiers start at level 20, so with 5
+	/// levels per tier, levels 20 to 40 give tiers 0 to 4; they must stay aligned with _gtLevelsPerTier
+	/// and the tier lookup.
 	/// </summary>
 	private readonly float[] _gtNuggetHp = new float[] { 150f, 180f, 225f, 450f, 700f };
 	private readonly float[] _gtNuggetMeleeDps = new float[] { 0.18f, 0.18f, 0.27f, 0.55f, 0.7f };
